@@ -3,6 +3,9 @@ using System.Web;
 
 namespace VIVAapp.Models
 {
+    public class Admin
+    {
+    }
     public class comment
     {
         public string description { get; set; }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="VIVAapp.MvcApplication" Language="C#" %>
