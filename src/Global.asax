@@ -1,1 +1,1 @@
-<%@ Application Inherits="VIVAapp.MvcApplication" Language="C#" %>
+<%@ Application Inherits="VIVAapp.MvcApplication" %>
