@@ -21,8 +21,8 @@ namespace VIVAapp.Controllers
             {
                 db.users.Add(p);
                 db.SaveChanges();
+                Session["User"] = "Succesfully login";
             }
-            Session["User"] = "Succesfully login";
             return Redirect("/Home/Index");
         }
 
