@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using VIVAapp.Models;
 
@@ -19,6 +20,7 @@ namespace VIVAapp.Controllers
         {
             if(db.users.Where(x=>x.username==p.username).SingleOrDefault() == null)
             {
+                p.password = Crypto.HashPassword(p.password ?? "");
                 db.users.Add(p);
                 db.SaveChanges();
                 Session["User"] = "Succesfully login";
@@ -31,7 +33,7 @@ namespace VIVAapp.Controllers
             var y = db.users.Where(x => x.username == p.username).SingleOrDefault();
             if (y != null)
             {
-                if ((y.username == p.username) && y.password == p.password)
+                if ((y.username == p.username) && Crypto.VerifyHashedPassword(y.password, p.password ?? ""))
                 {
                     ViewBag.name = "YOU R SIGN IN SUCCESSFULLY";
                     Session["Signin"] = "You are successfully sign in";
